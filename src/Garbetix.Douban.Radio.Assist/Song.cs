@@ -1,0 +1,6 @@
+namespace Garbetix.Douban.Radio.Assist
+{
+    public class Song
+    {
+    }
+}
