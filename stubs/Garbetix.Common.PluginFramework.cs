@@ -1,9 +1,7 @@
-// Stand-in for the host application's plug-in framework, which no registry serves.
-using System;
-
+// Stand-in for the host application's plug-in framework.
 namespace Garbetix.Common.PluginFramework
 {
-    public interface IApplication : IServiceProvider
+    public interface IApplication : System.IServiceProvider
     {
     }
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel.Design;
 
 using Garbetix.Common.PluginFramework;
@@ -9,15 +10,13 @@ class App : ServiceContainer, IApplication { }
 
 class TestPlugin : HandlerPlugin, IHandler
 {
-    public int Loads;
-
-    public TestPlugin() { Loaded += delegate { Loads++; }; }
+    public List<Song> Handed = [], Dropped = [];
 
     protected override IHandler Handler { get { return this; } }
 
-    public void Hand(Song song) { }
+    public void Hand(Song song) { Handed.Add(song); }
 
-    public void Drop(Song song) { }
+    public void Drop(Song song) { Dropped.Add(song); }
 }
 
 public class HandlerPluginTests
@@ -26,10 +25,29 @@ public class HandlerPluginTests
     public void LoadNeedsAnApplicationButNoHandlerService()
     {
         var plugin = new TestPlugin();
+        var loads = 0;
+        plugin.Loaded += delegate { loads++; };
         plugin.Load();
-        Assert.Equal(0, plugin.Loads);
         plugin.Application = new App();
         plugin.Load();
-        Assert.Equal(1, plugin.Loads);
+        Assert.Equal(1, loads);
+    }
+
+    [Fact]
+    public void ServiceHandsSongsToLoadedPluginUntilUnLoad()
+    {
+        var application = new App();
+        var service = new HandlerService();
+        application.AddService(typeof(IHandlerService), service);
+        var plugin = new TestPlugin { Application = application };
+        plugin.Load();
+        Song a = new Song(), b = new Song();
+        service.Hand(a);
+        service.Hand(b);
+        service.Drop(b);
+        plugin.UnLoad();
+        service.Hand(a);
+        Assert.Equal(new[] { a, b }, plugin.Handed);
+        Assert.Equal(new[] { b }, plugin.Dropped);
     }
 }
